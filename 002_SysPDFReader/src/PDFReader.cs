@@ -301,9 +301,6 @@ namespace Sys_PDFReader
             bool scanCompleted = false;
             bool isFirstTime = true;
             PdfReader reader = null;
-            // This is read before the empty check below, so on a first call with no temp path the
-            // folder scanned is the null or empty value, not the created Tmp folder.
-            string folderPath = p_objScanParams.TmpStoragePath;
             FSReaderScanParams objFSReaderScanParams = p_objScanParams;
             byte[] fileData = null;
             // The params object is shared, not copied, so the Tmp default and the subfolder paths
@@ -324,6 +321,8 @@ namespace Sys_PDFReader
                 }//ifs
                 if (!Directory.Exists(m_objScanParam.TmpStoragePath))
                     Directory.CreateDirectory(m_objScanParam.TmpStoragePath);
+                // Read after the Tmp default above, so a scan with no temp path scans that folder.
+                string folderPath = m_objScanParam.TmpStoragePath;
 
                 try
                 {
@@ -338,10 +337,9 @@ namespace Sys_PDFReader
                     {
                         foreach (FileInfo fInfo in objFiles)
                         {
-                            // Each file gets a fresh ID, while m_objSysFile is the same instance
-                            // every time, so every dictionary entry and every FileFound event
-                            // share one object holding the last file's path and name.
+                            // Each file gets a fresh ID and its own SysFile.
                             m_objFileId = new FileID();
+                            m_objSysFile = new SysFile();
                             // The counter is shared across recursive calls, so file numbers stay
                             // unique over the whole tree within one reader.
                             m_ifileId++;
@@ -391,9 +389,9 @@ namespace Sys_PDFReader
                                 // up across the whole tree, such as 20002, 20003 for the first two
                                 // subfolders found.
                                 m_objFolderId = new FolderID(ReaderID, m_strpartionId, m_ifolderId.ToString());
-                                // m_objSysFolder is one shared instance, including the root entry
-                                // added by the constructor, so after this line every registered
-                                // folder ID points at the most recently found folder.
+                                // Each folder gets its own SysFolder, so the root entry added by
+                                // the constructor keeps its path.
+                                m_objSysFolder = new SysFolder();
                                 m_objSysFolder.FolderPath = objSubFolder.FullName;
                                 m_objSysFolder.FolderID = m_objFolderId;
                                 m_objSysFolder.Name = objSubFolder.Name;
@@ -482,7 +480,7 @@ namespace Sys_PDFReader
                                 strSaveAttachmentPath = "";
                                 strKey = "";
                                 strKey = dictFileSpecIndirect.GetAsString(key).ToString();
-                                strSaveAttachmentPath = p_strAttachmentSavepath + "\\" + strKey;
+                                strSaveAttachmentPath = Path.Combine(p_strAttachmentSavepath, strKey);
                                 // The embedded name comes from the PDF itself, so any name that
                                 // resolves outside the target folder, for example "..\x", is
                                 // skipped instead of written.

@@ -42,7 +42,8 @@ namespace Sys_PDFReader
                     fileData = File.ReadAllBytes(lstFilePath[i]);
                     // Attachments are written into a subfolder of the folder being read, so a
                     // later GetFiles call on the parent never lists the saved attachments.
-                    GetAttachments(lstFilePath[i], m_strdestinationFolderPath + @"\Attachments");
+                    // PDFReader's copy creates the attachment folder when it is missing.
+                    new PDFReader().GetAttachments(lstFilePath[i], m_strdestinationFolderPath + @"\Attachments");
                     // iTextSharp page numbers are 1-based, so this loop runs from 1 to
                     // NumberOfPages inclusive.
                     for (int j = 1; j <= m_reader.NumberOfPages; j++)
@@ -108,7 +109,7 @@ namespace Sys_PDFReader
                                 strKey = dictFileSpecIndirect.GetAsString(key).ToString();
                                 // Names that resolve outside the attachment folder are dropped by
                                 // the check below.
-                                strSaveAttachmentPath = p_strAttachmentSavepath + @"\" + strKey;
+                                strSaveAttachmentPath = System.IO.Path.Combine(p_strAttachmentSavepath, strKey);
                                 if (!IsInsideFolder(p_strAttachmentSavepath, strSaveAttachmentPath))
                                     continue;
                                 File.WriteAllBytes(strSaveAttachmentPath, PdfReader.GetStreamBytes(objPRStream));
