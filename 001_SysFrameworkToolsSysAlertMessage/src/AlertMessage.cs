@@ -169,8 +169,8 @@ namespace SysFramework.Tools.SysAlertMessage
                     if (!string.IsNullOrEmpty(p_objAlertparams.LinkValue))
                     {
                         // The link carries LinkValue as its data, which the click handler reads
-                        // back. LinkText is shown to the user.
-                        LinkLabel.Link objLink = new LinkLabel.Link(0,0,p_objAlertparams.LinkValue);
+                        // back. LinkText is shown to the user, and the link spans all of it.
+                        LinkLabel.Link objLink = new LinkLabel.Link(0,p_objAlertparams.LinkText.Length,p_objAlertparams.LinkValue);
                         // The collection is cleared first so the click handler's Links[0] is
                         // always this link.
                         lnklblPath.Links.Clear();

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace SysFramework.Tools.SysButton
+{
+    /// <summary>
+    /// The Sys Frameworks button.
+    /// </summary>
+    public class SysButton : Button
+    {
+    }
+}
