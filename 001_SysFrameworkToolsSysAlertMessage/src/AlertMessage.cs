@@ -292,6 +292,7 @@ namespace SysFramework.Tools.SysAlertMessage
             {
                 LinkImage objLinkImg = new LinkImage();
                 objLinkImg.ShowDialog();
+                objLinkImg.Dispose();
             }
         }
         /// <summary>

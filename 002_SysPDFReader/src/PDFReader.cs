@@ -49,9 +49,10 @@ namespace Sys_PDFReader
             m_ifileId = 0;
             m_objFolderId = null;
             m_objFileId = null;
-            m_dictionaryFileId = null;
-            m_dictionaryFolderId = null;
+            m_dictionaryFileId = new Dictionary<FileID, SysFile>();
+            m_dictionaryFolderId = new Dictionary<FolderID, SysFolder>();
             f_objPartionId = null;
+            LogFile = LogManager.GetLogger("PDFReader");
             FilePath = null;
             ReaderID = Guid.NewGuid().ToString();
         }
@@ -285,9 +286,8 @@ namespace Sys_PDFReader
             // next line throws.
             m_dictionaryFileId.TryGetValue(p_objFileID, out objFile);
             strPath = objFile.FilePath[0];
-            // The whole file is returned, so the offset and size arguments have no effect on the
-            // result.
-            p_btBuffer = File.ReadAllBytes(strPath);
+            // Only the requested part is returned: at most p_intSize bytes from p_lngOffset.
+            p_btBuffer = File.ReadAllBytes(strPath).Skip((int)p_lngOffset).Take(p_intSize).ToArray();
             noOfBytes=p_btBuffer.Length;
             return noOfBytes;
         }
@@ -368,8 +368,8 @@ namespace Sys_PDFReader
                         // and stops the scan of this folder, including its subfolders.
                         reader = new PdfReader(lstFilePath[i]);
                         fileData = File.ReadAllBytes(lstFilePath[i]);
-                        //reads the attachment
-                        GetAttachments(lstFilePath[i], @"C:\Users\user01\Desktop\Attachments");
+                        //reads the attachment into the Attachments folder of the storage path
+                        GetAttachments(lstFilePath[i], Path.Combine(m_objScanParam.TmpStoragePath, "Attachments"));
                         reader.Close();
                     }//for (int i=0; i<objFiles.Length; i++)
                     #endregion
@@ -421,13 +421,13 @@ namespace Sys_PDFReader
                 }//try
                 catch (Exception ex)
                 {
-                    // Rethrowing this way resets the stack trace; the outer catch then swallows
-                    // it, so any failure before this point returns false with nothing logged.
-                    throw ex;
+                    // The outer catch logs the failure, and the scan returns false.
+                    throw;
                 }//catch (Exception ex)
             }//try
-            catch (Exception)
+            catch (Exception _excp)
             {
+                LogFile.Error(_excp);
             }//catch (Exception _excp)
 
             return scanCompleted;
@@ -491,14 +491,14 @@ namespace Sys_PDFReader
                         }
                     }
                 }
-                // The reader is closed only on success; if an exception is caught, it is left
-                // open.
                 reader.Close();
                 reader.Dispose();
                 reader = null;
             }//try
-            catch (Exception)
+            catch (Exception _excep)
             {
+                reader.Close();
+                LogFile.Error(_excep);
             }//catch (Exception _excep)
         }
 

@@ -42,8 +42,7 @@ namespace Sys_PDFReader
                     fileData = File.ReadAllBytes(lstFilePath[i]);
                     // Attachments are written into a subfolder of the folder being read, so a
                     // later GetFiles call on the parent never lists the saved attachments.
-                    // PDFReader's copy creates the attachment folder when it is missing.
-                    new PDFReader().GetAttachments(lstFilePath[i], m_strdestinationFolderPath + @"\Attachments");
+                    GetAttachments(lstFilePath[i], m_strdestinationFolderPath + @"\Attachments");
                     // iTextSharp page numbers are 1-based, so this loop runs from 1 to
                     // NumberOfPages inclusive.
                     for (int j = 1; j <= m_reader.NumberOfPages; j++)
@@ -61,6 +60,8 @@ namespace Sys_PDFReader
             }//try
             catch (Exception ex)
             {
+                if (m_reader != null)
+                    m_reader.Close();
                 throw ex;
             }
             // Only the bytes of the last file in the folder are returned, or null when the folder
@@ -92,6 +93,9 @@ namespace Sys_PDFReader
                     dictEmbeddedNames = (PdfDictionary)PdfReader.GetPdfObject(dictNames.Get(PdfName.EMBEDDEDFILES));
                     if (dictEmbeddedNames != null)
                     {
+                        if (!Directory.Exists(p_strAttachmentSavepath))
+                            Directory.CreateDirectory(p_strAttachmentSavepath);
+
                         PdfArray arr = dictEmbeddedNames.GetAsArray(PdfName.NAMES);
                         for (int i = 0; i < arr.Size; ++i)
                         {
@@ -123,6 +127,8 @@ namespace Sys_PDFReader
             }//try
             catch (Exception)
             {
+                reader.Close();
+                throw;
             }//catch (Exception _excep)
         }
 

@@ -58,7 +58,7 @@ namespace Sys_PDFReader.Tests
         {
             string strRoot = Path.Combine(m_strDir, "docs");
             Directory.CreateDirectory(Path.Combine(strRoot, "sub"));
-            TestPdf.Write(Path.Combine(strRoot, "a.pdf"), "A");
+            TestPdf.Write(Path.Combine(strRoot, "a.pdf"), "A", "a.txt");
             TestPdf.Write(Path.Combine(strRoot, "b.pdf"), "Bee");
             TestPdf.Write(Path.Combine(strRoot, "sub", "c.pdf"), "Cee sub");
             StorageParams objParams = Params(strRoot);
@@ -74,14 +74,20 @@ namespace Sys_PDFReader.Tests
             foreach (SysFile objFile in lstFiles)
             {
                 byte[] btBuffer;
-                int intBytes = objReader.Read(objFile.FileID, out btBuffer, 0, 0);
-                Assert.Equal(File.ReadAllBytes(Directory.GetFiles(strRoot, objFile.Name, SearchOption.AllDirectories).Single()), btBuffer);
+                byte[] btFile = File.ReadAllBytes(Directory.GetFiles(strRoot, objFile.Name, SearchOption.AllDirectories).Single());
+                int intBytes = objReader.Read(objFile.FileID, out btBuffer, 0, int.MaxValue);
+                Assert.Equal(btFile, btBuffer);
                 Assert.Equal(btBuffer.Length, intBytes);
+                Assert.Equal(4, objReader.Read(objFile.FileID, out btBuffer, 9, 4));
+                Assert.Equal(btFile.Skip(9).Take(4), btBuffer);
             }
+            Assert.Equal("a.txt", File.ReadAllText(Path.Combine(strRoot, "Attachments", "a.txt")));
             Assert.Equal("sub", Assert.Single(lstFolders).Name);
             Assert.True(objReader.GetFolderFiles(RootID(objParams)));
-            Assert.Equal("sub", Assert.Single(objReader.New_GetSubFolders(RootID(objParams))).Name);
-            Assert.Empty(objReader.New_GetSubFolders(lstFolders[0].FolderID));
+            // Each test PDF holds an embedded-files tree, so each scanned folder gets an Attachments
+            // folder, made after the scan listed its subfolders.
+            Assert.Equal(new[] { "Attachments", "sub" }, objReader.New_GetSubFolders(RootID(objParams)).Select(d => d.Name).OrderBy(n => n));
+            Assert.Equal("Attachments", Assert.Single(objReader.New_GetSubFolders(lstFolders[0].FolderID)).Name);
         }
 
         [Fact]
@@ -104,21 +110,23 @@ namespace Sys_PDFReader.Tests
 
             Assert.False(objReader.Scan(new FSReaderScanParams { TmpStoragePath = m_strDir }));
             Assert.False(objReader.GetFolderFiles(new FolderID(objParams.FileSystemReaderParams.ReaderID, "10001", "29999")));
+            Assert.False(new PDFReader().GetFolderFiles(RootID(objParams)));
         }
 
         [Fact]
-        public void GetAttachments_SavesEmbeddedFiles_AndSkipsANameThatLeavesTheFolder()
+        public void GetAttachments_SavesEmbeddedFiles_SkipsANameThatLeavesTheFolder_AndTheEngineReportsAFailure()
         {
             TestPdf.Write("attached.pdf", "Hello PDF", "note.txt", "../x");
             string strPdf = Path.GetFullPath("attached.pdf");
 
             new PDFReader().GetAttachments(strPdf, Path.Combine(m_strDir, "out"));
-            Directory.CreateDirectory("engine");
             new PDFReaderEngine().GetAttachments(strPdf, Path.Combine(m_strDir, "engine"));
+            File.WriteAllText("taken", "a file where the attachment folder should be");
 
             Assert.Equal("note.txt", File.ReadAllText(Path.Combine(m_strDir, "out", "note.txt")));
             Assert.Equal("note.txt", File.ReadAllText(Path.Combine(m_strDir, "engine", "note.txt")));
             Assert.False(File.Exists(Path.Combine(m_strDir, "x")));
+            Assert.ThrowsAny<IOException>(() => new PDFReaderEngine().GetAttachments(strPdf, Path.Combine(m_strDir, "taken")));
         }
 
         [Fact]

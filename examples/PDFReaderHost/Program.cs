@@ -57,7 +57,7 @@ namespace PDFReaderHost
             foreach (SysFile objFile in lstFiles)
             {
                 byte[] btBuffer;
-                int intBytes = objReader.Read(objFile.FileID, out btBuffer, 0, 0);
+                int intBytes = objReader.Read(objFile.FileID, out btBuffer, 0, int.MaxValue);
                 Console.WriteLine("Read " + objFile.FileID.FileNodeNumber + ": " + intBytes + " bytes");
             }
             foreach (FolderID objFolderID in lstFolderIDs)
