@@ -14,24 +14,19 @@ namespace Sys_PDFReader
         /// </summary>
         public override IStorageReader CreateInstance(StorageParams p_objStorageParams)
         {
-            String MethodName = "CreateInstance";
+            PDFReader objPDFReader = null;
+            objPDFReader = GenerateInstance(p_objStorageParams);
 
-            IStorageReader objPPTXReader = null;
-            PDFReader objPDFXReader = null;
-            objPDFXReader = GenerateInstance(p_objStorageParams);
-
-            objPPTXReader = objPDFXReader;
-
-            return objPPTXReader;
+            return objPDFReader;
         }
 
         internal PDFReader GenerateInstance(StorageParams p_objStorageParams)
         {
-            PDFReader objPDFXReader = null;
+            PDFReader objPDFReader = null;
             // This constructor fills in the ReaderID on the shared FileSystemReaderParams,
             // overwriting any earlier value.
-            objPDFXReader = new PDFReader(p_objStorageParams.FileSystemReaderParams);
-            return objPDFXReader;
+            objPDFReader = new PDFReader(p_objStorageParams.FileSystemReaderParams);
+            return objPDFReader;
         }
 
     }//PDFReaderFactory
