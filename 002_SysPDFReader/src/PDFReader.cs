@@ -81,7 +81,7 @@ namespace Sys_PDFReader
             // and again for every instance created.
             log4net.Config.XmlConfigurator.Configure();
 
-            FileSystemReaderManager o = new FileSystemReaderManager();
+            FileSystemReaderManager objFSReaderManager = new FileSystemReaderManager();
             FilePath = p_objFSReaderParams.DriveFilePath;
             ReaderID = Guid.NewGuid().ToString();
             // The generated reader ID is written back into the caller's params so the host sees
@@ -217,7 +217,6 @@ namespace Sys_PDFReader
         /// </summary>
         public void GetRootDirectoryFiles()
         {
-            List<SysFile> objFile = null;
         }
 
         /// <summary>
@@ -301,7 +300,6 @@ namespace Sys_PDFReader
             bool scanCompleted = false;
             bool isFirstTime = true;
             PdfReader reader = null;
-            FSReaderScanParams objFSReaderScanParams = p_objScanParams;
             byte[] fileData = null;
             // The params object is shared, not copied, so the Tmp default and the subfolder paths
             // set below are visible to the caller afterwards.
@@ -326,7 +324,6 @@ namespace Sys_PDFReader
 
                 try
                 {
-                    List<int> lstPageNo = new List<int>();
                     List<string> lstFilePath = new List<string>();
                     #region READ_FOLDER
                     DirectoryInfo objDirectoryInfo = new DirectoryInfo(folderPath);
@@ -419,7 +416,7 @@ namespace Sys_PDFReader
                     }//if (isFirstTime)
                     #endregion
                 }//try
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // The outer catch logs the failure, and the scan returns false.
                     throw;
@@ -518,7 +515,6 @@ namespace Sys_PDFReader
         /// <param name="p_objSearchParams"></param>
         public void Search(SearchReaderParams p_objSearchParams)
         {
-            SysFile objSysFile = null;
         }
 
         /// <summary>
